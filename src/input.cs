@@ -211,7 +211,7 @@ public class Blood {
   public BigInteger blood__id = BigInteger.Zero;
   public BloodType blood__type = new BloodType();
   public BigInteger volume = BigInteger.Zero;
-  public bool suitablity;
+  public bool suitability;
   public BigInteger use__by__date = BigInteger.Zero;
   public Dafny.Sequence<char> location = Dafny.Sequence<char>.Empty;
   public Dafny.Sequence<char> donor__name = Dafny.Sequence<char>.Empty;
@@ -229,7 +229,7 @@ public class Blood {
     __this.blood__id = id;
     __this.blood__type = b;
     __this.volume = v;
-    __this.suitablity = s;
+    __this.suitability = s;
     __this.use__by__date = u;
     __this.location = l;
     __this.donor__name = dn;

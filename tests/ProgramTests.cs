@@ -41,7 +41,7 @@ public class ProgramTests {
     Assert.Equal(new BigInteger(7), blood.blood__id);
     Assert.True(blood.blood__type.is_ABN);
     Assert.Equal(new BigInteger(9), blood.volume);
-    Assert.False(blood.suitablity);
+    Assert.False(blood.suitability);
     Assert.Equal(new BigInteger(42), blood.use__by__date);
     Assert.Equal("WARD 3", blood.location.ToString());
     Assert.Equal("Kate Doe", blood.donor__name.ToString());
